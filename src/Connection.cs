@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.ServiceProcess;
+
+namespace HesabdariSetUp
+{
+    public class Connection
+    {
+        private SqlConnection Cnn;
+        private SqlCommand cmd;
+        public string LastOperationResult { get; set; }
+        public Connection(string dataSource, string DbName)
+        {
+            Cnn = new SqlConnection("Data Source= " + dataSource + " ;Initial Catalog= " + DbName + " ; integrated security = true");
+            cmd = new SqlCommand();
+            cmd.Connection = Cnn;
+
+        }
+        public bool Execuite(string q)
+        {
+            cmd.CommandText = q;
+            bool r = false;
+            try
+            {
+                Cnn.Open();
+                r = cmd.ExecuteNonQuery() > 0;
+                Cnn.Close();
+                return r;
+            }
+            catch(Exception ex)
+            {
+                new CommonClasses().WriteError("Exec q", ex.Message);
+                LastOperationResult = ex.Message;                
+                Cnn.Close();
+                return false;
+            }
+        }
+        /// <summary>
+        /// این دستور درصورت بروز خطا نال بازگشت میدهد
+        /// </summary>
+        /// <param name="q"></param>
+        /// <returns></returns>
+        public System.Data.DataTable ExecuiteTable(string q)
+        {
+            try
+            {
+                SqlDataAdapter SQLda = new SqlDataAdapter(q, Cnn);
+                DataTable dt = new DataTable();
+                SQLda.Fill(dt);
+                return dt;
+
+            }
+            catch(Exception ex)
+            {
+                LastOperationResult = ex.Message;
+                return null;
+
+            }
+        }
+        /// <summary>
+        /// بررسی روشن یا خاموش بودن سرویس اسکل سرور
+        /// </summary>
+        /// <returns></returns>
+        public bool GetStatusSqlServices()
+        {
+            string name = CommonClasses.NameInstance;
+            string status;
+            ServiceController services = new ServiceController(name);
+            try
+            {
+                status = services.Status.ToString();
+                if (status == "Running")
+                {
+                    return true;
+                }
+                else
+                    return false;
+            }
+            catch (Exception ex)
+            {
+
+                new CommonClasses().WriteError("GetStatusSqlServices", ex.Message);
+                LastOperationResult = ex.Message;
+                return false;
+            }
+        }
+        /// <summary>
+        /// راه اندازی سرویس اسکلسرور مربوطه
+        /// </summary>
+        public void StartSqlServices()
+        {
+            try
+            {
+                string name = CommonClasses.NameInstance;
+
+                ServiceController services = new ServiceController(name);
+                if (services.Status.Equals(ServiceControllerStatus.Stopped) | services.Status.Equals(ServiceControllerStatus.StopPending))
+                {
+                    services.Start();
+                    services.WaitForStatus(ServiceControllerStatus.Running);
+                }
+            }
+            catch (Exception ex)
+            {
+                LastOperationResult = ex.Message;
+                new CommonClasses().WriteError("StartSqlServices", ex.Message);
+
+            }
+        }
+    }
+}
