@@ -76,6 +76,7 @@ namespace HesabdariSetUp
         {
             try
             {
+                txtRes.Text = Environment.Is64BitOperatingSystem.ToString();
             }
             catch (Exception ex)
             {
