@@ -249,7 +249,8 @@ namespace HesabdariSetUp
         /// <returns></returns>
         public int GetBitOS()
         {
-            string architecture = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
+            // A 32-bit process on 64-bit Windows sees x86 here; PROCESSOR_ARCHITEW6432 holds the OS's own.
+            string architecture = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432") ?? Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
             if (string.IsNullOrEmpty(architecture) || string.Compare(architecture, 0, "x86", 0, 3, true) == 0)
             {
                 return 32;

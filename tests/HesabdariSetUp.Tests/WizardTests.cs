@@ -26,16 +26,27 @@ namespace HesabdariSetUp.Tests
         [Fact]
         public void PlatformChoiceSetsTheProgramToRun()
         {
-            Wizard.Run(() =>
+            // What a 32-bit process sees on 64-bit Windows: the 64-bit build is offered first.
+            Environment.SetEnvironmentVariable("PROCESSOR_ARCHITECTURE", "x86");
+            Environment.SetEnvironmentVariable("PROCESSOR_ARCHITEW6432", "AMD64");
+            try
             {
-                var form = Wizard.Start();
-                Wizard.Find<RadioButton>(Wizard.Page(form), "rdbX64").Checked = true;
-                Wizard.Click(form, "btnNext");
-                Wizard.WaitForPage<ucRequirment>(form);
-                Assert.Equal(OsSystemProcessType.X64, CommonClasses.OsProcessType);
-                CommonClasses.InstallationPath = @"D:\";
-                Assert.Equal(@"D:\AlvaRen\AlvaRen.Net6.X64.exe", new CommonClasses().GetPathExeAlvaRen());
-            });
+                Wizard.Run(() =>
+                {
+                    var form = Wizard.Start();
+                    Assert.True(Wizard.Find<RadioButton>(Wizard.Page(form), "rdbX64").Checked);
+                    Wizard.Click(form, "btnNext");
+                    Wizard.WaitForPage<ucRequirment>(form);
+                    Assert.Equal(OsSystemProcessType.X64, CommonClasses.OsProcessType);
+                    CommonClasses.InstallationPath = @"D:\";
+                    Assert.Equal(@"D:\AlvaRen\AlvaRen.Net6.X64.exe", new CommonClasses().GetPathExeAlvaRen());
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PROCESSOR_ARCHITECTURE", null);
+                Environment.SetEnvironmentVariable("PROCESSOR_ARCHITEW6432", null);
+            }
         }
 
         [Fact]
