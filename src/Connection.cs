@@ -25,7 +25,9 @@ namespace HesabdariSetUp
             try
             {
                 Cnn.Open();
-                r = cmd.ExecuteNonQuery() > 0;
+                // ExecuteNonQuery gives -1 for a statement such as CREATE DATABASE, so success is that it ran.
+                cmd.ExecuteNonQuery();
+                r = true;
                 Cnn.Close();
                 return r;
             }

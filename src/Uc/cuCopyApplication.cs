@@ -176,6 +176,7 @@ namespace HesabdariSetUp.Uc
             #region CopyApplication
             bool TestForm = true;
             int thrd = 30;
+            bool failed = false;
 
             CommonClasses cls = new CommonClasses();
             DelSetlblProgress del = new DelSetlblProgress(SetlblProgress);
@@ -198,7 +199,7 @@ namespace HesabdariSetUp.Uc
                         string targetFile = Path.Combine(folders.Target, Path.GetFileName(file));
                         // File.Copy without the overwrite flag throws if the target exists, so any
                         // existing file is deleted first. If the delete fails, the copy below
-                        // fails too, and both failures are only logged.
+                        // fails too, and the install is reported as failed at the end.
                         if (File.Exists(targetFile))
                         {
                             try
@@ -217,6 +218,7 @@ namespace HesabdariSetUp.Uc
                         catch (Exception ex)
                         {
                             cls.WriteError("Copy File", ex.Message);
+                            failed = true;
                         }
                         // The counter moves on even when the copy failed, so progress stays tied
                         // to the count taken in BtnInstall_Click.
@@ -306,6 +308,7 @@ namespace HesabdariSetUp.Uc
                 {
                     cls.WriteError("CopyDll", "کپی فایل دی ال ال (" + d + @":\Windows\System32\" + nf[nf.Length - 1] +
                                               "( با خطا مواج گردید" + e.Message);
+                    failed = true;
                 }
                 if (TestForm) Thread.Sleep(thrd);
             }
@@ -386,11 +389,12 @@ namespace HesabdariSetUp.Uc
                 else
                 {
                     // Without the .mdf file there is nothing to attach, so this database is
-                    // skipped. The loop then goes on to the rest.
+                    // skipped and the install fails. The loop then goes on to the rest.
                     if (!File.Exists(CommonClasses.InstallationPath + @"\AlvaRen\DataSql\" + i1 + ".mdf"))
                     {
                         cls.WriteError("Attach DB",
                             "Db File " + i1 + " Not Exists ");
+                        failed = true;
                         continue;
                     }
 
@@ -411,6 +415,7 @@ namespace HesabdariSetUp.Uc
                         if (!cn.Execuite(q))
                         {
                             cls.WriteError("Attach DB " + i1 + " => ", cn.LastOperationResult);
+                            failed = true;
                         }
                         else
                         {
@@ -420,12 +425,22 @@ namespace HesabdariSetUp.Uc
                     catch (Exception ex)
                     {
                         cls.WriteError("Attach DB " + i1 + " => ", cn.LastOperationResult + "\\t" + ex.Message);
+                        failed = true;
                     }
 
                 }
             }
 
             #endregion
+            // A file that was not copied or a database that was not attached has been logged: the
+            // install is reported as failed and not marked done, so Next stays hidden.
+            if (failed)
+            {
+                progress.Invoke(del1, i);
+                lblStatus.Invoke(del, (CommonClasses.IsPersian ? "نصب با خطا مواجه گردید، شرح خطا در " : "Install failed, see ") + CommonClasses.PathErrors);
+                btnNext.Invoke(del3);
+                return;
+            }
             lblStatus.Invoke(del, (CommonClasses.IsPersian ? "اتصال به بانک اطلاعاتی با موفقیت انجام گردید" : "Connect To Sql Is Ok"));
             cls.WriteError("Copy Done", "Connect To Sql Is Ok");
             if (TestForm)

@@ -130,7 +130,11 @@ namespace HesabdariSetUp.Tests
                     Assert.Equal(7, progress.Maximum);
                     Assert.Equal(progress.Maximum, progress.Value);
                     Assert.Equal("%100", Wizard.Find<Label>(page, "lblDarsad").Text);
-                    Assert.True(ucClass.CopyDone);
+                    // No database file ships here, so the attach step fails: that is no success, and
+                    // Next stays hidden.
+                    Assert.False(ucClass.CopyDone);
+                    Assert.Equal(@"Install failed, see C:\Errors.txt", Wizard.Find<Label>(page, "lblStatus").Text);
+                    Assert.Equal(0, Wizard.Find<TableLayoutPanel>(page, "tblHeader").ColumnStyles[2].Width);
                 });
                 string target = payload.Folder + @"\AlvaRen";
                 Assert.Equal("exe", File.ReadAllText(target + @"\AlvaRen.Net6.X64.exe"));
