@@ -47,6 +47,7 @@ namespace HesabdariSetUp
                 return null;
             }
             string[] nameInstace = (String[])rk.GetValue("InstalledInstances");
+            rk.Close();
             return nameInstace;
         }
         public bool ExsistSqlServer()
@@ -74,6 +75,7 @@ namespace HesabdariSetUp
                     return new List<string>();
                 }
                 string[] nameInstace = (String[])rk.GetValue("InstalledInstances");
+                rk.Close();
                 foreach (string s in nameInstace)
                 {
                     list.Add(s);
@@ -156,7 +158,10 @@ namespace HesabdariSetUp
                 return false;
             }
             else
+            {
+                rk.Close();
                 return true;
+            }
         }
 
         /// <summary>
@@ -172,7 +177,10 @@ namespace HesabdariSetUp
                 return false;
             }
             else
+            {
+                rk.Close();
                 return true;
+            }
         }
 
         /// <summary>
@@ -189,6 +197,7 @@ namespace HesabdariSetUp
                 {
                     return false;
                 }
+                rk.Close();
                 return true;
             }
             catch (Exception ex)
@@ -212,7 +221,10 @@ namespace HesabdariSetUp
                 {
                     return false;
                 }
-                return true;
+                // .NET Framework 4.0 has this key too: 4.5 and later add a Release value of 378389 or more.
+                int release = (int)rk.GetValue("Release", 0);
+                rk.Close();
+                return release >= 378389;
             }
             catch (Exception ex)
             {
@@ -229,7 +241,7 @@ namespace HesabdariSetUp
         {
             try
             {
-                string basePath = GetWindowsDirectory() + @":\Program Files\dotnet\sdk";
+                string basePath = GetWindowsDirectory() + @":\Program Files\dotnet\shared\Microsoft.NETCore.App";
                 if (!Directory.Exists(basePath))
                     return false;
                 var sdkList = Directory.GetDirectories(basePath).ToList();
@@ -297,7 +309,7 @@ namespace HesabdariSetUp
                         {
                             OS = "Vista";
                         }
-                        else if (IVer.Minor == 2)
+                        else if (IVer.Minor >= 2)
                         {
                             OS = "8"; st = OsSystem.Windows8;
                         }
@@ -344,7 +356,7 @@ namespace HesabdariSetUp
                     case 3: OS = "NT 3.51"; break;
                     case 4: OS = "NT 4.0"; break;
                     case 5: if (IVer.Minor == 0) OS = "2000"; else OS = "XP"; break;
-                    case 6: if (IVer.Minor == 0) OS = "Vista"; else OS = "7"; break;
+                    case 6: if (IVer.Minor == 0) OS = "Vista"; else if (IVer.Minor == 1) OS = "7"; else OS = "8"; break;
 
                 }
             }
