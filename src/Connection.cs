@@ -87,6 +87,10 @@ namespace HesabdariSetUp
                 LastOperationResult = ex.Message;
                 return false;
             }
+            finally
+            {
+                services.Dispose();
+            }
         }
         /// <summary>
         /// راه اندازی سرویس اسکلسرور مربوطه
@@ -97,11 +101,15 @@ namespace HesabdariSetUp
             {
                 string name = CommonClasses.NameInstance;
 
-                ServiceController services = new ServiceController(name);
-                if (services.Status.Equals(ServiceControllerStatus.Stopped) | services.Status.Equals(ServiceControllerStatus.StopPending))
+                using (ServiceController services = new ServiceController(name))
                 {
-                    services.Start();
-                    services.WaitForStatus(ServiceControllerStatus.Running);
+                    if (services.Status.Equals(ServiceControllerStatus.Stopped) | services.Status.Equals(ServiceControllerStatus.StopPending))
+                    {
+                        // A service that is still stopping can't be started until it has stopped.
+                        services.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                        services.Start();
+                        services.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
+                    }
                 }
             }
             catch (Exception ex)

@@ -129,9 +129,11 @@ namespace HesabdariSetUp.Uc
         }
         public void SetPic(string Path)
         {
+         Image old = pictureBox1.BackgroundImage;
          if (File.Exists(Path))
             {
-            // Image.FromFile keeps the file open for as long as the image is alive.
+            // Image.FromFile keeps the file open for as long as the image is alive, so the slide
+            // before it is disposed below.
             pictureBox1.BackgroundImage = Image.FromFile(Path);
             pictureBox1.Refresh();
             }
@@ -140,6 +142,7 @@ namespace HesabdariSetUp.Uc
                 pictureBox1.BackgroundImage = null;
                 pictureBox1.Refresh();
         }
+         if (old != null) old.Dispose();
         }
         public void SetlblPicHeader(string str)
         {
