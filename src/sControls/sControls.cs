@@ -33,7 +33,7 @@ namespace HesabdariSetUp.sControls
         protected override void OnCreateControl()
         {
             base.StandardTab = true;
-            this.BackgroundColor = Color.FromArgb(0xf5, 250, 0xff);
+            this.BackgroundColor = Color.FromArgb(245, 250, 255);
             this.EditMode = DataGridViewEditMode.EditProgrammatically;
             this.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.AllowUserToAddRows = false;
