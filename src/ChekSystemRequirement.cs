@@ -35,8 +35,7 @@ namespace HesabdariSetUp
         public string GetWindowsDirectory()
         {
             var systemRoot = Environment.GetEnvironmentVariable("SystemRoot");
-            var Drive = systemRoot.Substring(0, 1);
-            return Drive;
+            return systemRoot.Substring(0, 1);
         }
         public string[] GetAllNameInstance()
         {
@@ -280,7 +279,7 @@ namespace HesabdariSetUp
         public OsSystem GetTypeOS()
         {
 
-            System.OperatingSystem OSInfo = Environment.OSVersion;
+            OperatingSystem OSInfo = Environment.OSVersion;
             Version IVer = OSInfo.Version;
             OsSystem st = OsSystem.None;
             string OS = "";
@@ -336,7 +335,7 @@ namespace HesabdariSetUp
         public string GetOSInfo()
         {
 
-            System.OperatingSystem OSInfo = Environment.OSVersion;
+            OperatingSystem OSInfo = Environment.OSVersion;
             Version IVer = OSInfo.Version;
             string OS = "";
 
@@ -379,8 +378,7 @@ namespace HesabdariSetUp
         public string GetServicePackOS()
         {
 
-            System.OperatingSystem OSInfo = Environment.OSVersion;
-            Version IVer = OSInfo.Version;
+            OperatingSystem OSInfo = Environment.OSVersion;
             if (OSInfo.ServicePack != "")
             {
                 return OSInfo.ServicePack;

@@ -32,7 +32,7 @@ namespace HesabdariSetUp
         #region Paths
         public static string BasePath
         {
-            get { return System.Windows.Forms.Application.StartupPath; }
+            get { return Application.StartupPath; }
         }
         public static string PathFont
         {
@@ -97,8 +97,7 @@ namespace HesabdariSetUp
 
             if (ucClass.GetSetUpDone() == false)
             {
-                DialogResult ds = DialogResult.None;
-                ds = MessageBox.Show(IsPersian? "ايا از لغو کردن عملیات مطمئن هستيد؟" : "Are you sure want to cancel AlvaRen installation ?", IsPersian ? "هشدار": "Warning", MessageBoxButtons.YesNo);
+                DialogResult ds = MessageBox.Show(IsPersian? "ايا از لغو کردن عملیات مطمئن هستيد؟" : "Are you sure want to cancel AlvaRen installation ?", IsPersian ? "هشدار": "Warning", MessageBoxButtons.YesNo);
                 if (ds != DialogResult.Yes)
                 {
                     return false;
@@ -111,8 +110,8 @@ namespace HesabdariSetUp
 
         public int GetCountDirectory_Files(string Path)
         {
-            int tedad = System.IO.Directory.GetFiles(Path, "*.*", SearchOption.AllDirectories).Length;
-            tedad += System.IO.Directory.GetDirectories(Path, "*.*", SearchOption.AllDirectories).Length;
+            int tedad = Directory.GetFiles(Path, "*.*", SearchOption.AllDirectories).Length;
+            tedad += Directory.GetDirectories(Path, "*.*", SearchOption.AllDirectories).Length;
             return tedad;
         }
 

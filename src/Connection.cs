@@ -21,15 +21,13 @@ namespace HesabdariSetUp
         public bool Execuite(string q)
         {
             cmd.CommandText = q;
-            bool r = false;
             try
             {
                 Cnn.Open();
                 // ExecuteNonQuery gives -1 for a statement such as CREATE DATABASE, so success is that it ran.
                 cmd.ExecuteNonQuery();
-                r = true;
                 Cnn.Close();
-                return r;
+                return true;
             }
             catch(Exception ex)
             {
@@ -44,7 +42,7 @@ namespace HesabdariSetUp
         /// </summary>
         /// <param name="q"></param>
         /// <returns></returns>
-        public System.Data.DataTable ExecuiteTable(string q)
+        public DataTable ExecuiteTable(string q)
         {
             try
             {

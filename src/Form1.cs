@@ -15,7 +15,7 @@ namespace HesabdariSetUp
         //نشان دادن حجم پوشه
         public long GetDirectorySize(string Path)
         {
-            DirectoryInfo files = new System.IO.DirectoryInfo(Path);
+            DirectoryInfo files = new DirectoryInfo(Path);
             FileInfo[] FilesInDar = files.GetFiles("*.*", SearchOption.AllDirectories);
             long x = 0;
             foreach (FileInfo file in FilesInDar)
@@ -63,8 +63,7 @@ namespace HesabdariSetUp
         {
             try
             {
-                string ver = Environment.Version.ToString();
-                txtRes.Text = ver.ToString();
+                txtRes.Text = Environment.Version.ToString();
             }
             catch (Exception ex)
             {
@@ -89,7 +88,7 @@ namespace HesabdariSetUp
             try
             {
                 var windows = Environment.SystemDirectory;
-                txtRes.Text = windows.Substring(0, 1).ToString();
+                txtRes.Text = windows.Substring(0, 1);
             }
             catch (Exception ex)
             {

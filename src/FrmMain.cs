@@ -66,8 +66,7 @@ namespace HesabdariSetUp
         }
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            var x = CommonClasses.KillApplication();
-            if (!x)
+            if (!CommonClasses.KillApplication())
             {
                 e.Cancel = true;
             }
@@ -90,7 +89,7 @@ namespace HesabdariSetUp
                 CommonClasses.IsPersian = false;
                 new CommonClasses().WriteError("IsPersian", "False");
                 var nextUc = ucClass.GetNextUc();
-                new CommonClasses().WriteError("NextUc", nextUc.Name.ToString() );
+                new CommonClasses().WriteError("NextUc", nextUc.Name );
                 var sh = ucClass.GetShowPanel();
                 new CommonClasses().WriteError("ShowPanel", sh.ToString() );
 

@@ -60,9 +60,8 @@ namespace HesabdariSetUp
         /// </summary>
         public virtual void KillApplication()
         {
-            DialogResult dr = DialogResult.None;
-            dr = MessageBox.Show(CommonClasses.IsPersian ? "ايا از لغو کردن عملیات مطمئن هستيد؟" : "Are you sure want to cancel AlvaRen installation ?", CommonClasses.IsPersian ? "هشدار" : "Warning", MessageBoxButtons.YesNo);
-            if (dr == System.Windows.Forms.DialogResult.Yes)
+            DialogResult dr = MessageBox.Show(CommonClasses.IsPersian ? "ايا از لغو کردن عملیات مطمئن هستيد؟" : "Are you sure want to cancel AlvaRen installation ?", CommonClasses.IsPersian ? "هشدار" : "Warning", MessageBoxButtons.YesNo);
+            if (dr == DialogResult.Yes)
                 CommonClasses.KillApplication();
         }
 

@@ -268,7 +268,7 @@ namespace HesabdariSetUp.Uc
                 try
                 {
                     // The return value is not used. Only an exception is logged.
-                    int c = CommonClasses.AddFontResource(Path);
+                    CommonClasses.AddFontResource(Path);
                 }
                 catch (Exception e)
                 {
@@ -296,9 +296,9 @@ namespace HesabdariSetUp.Uc
                 {
                     // d is joined with ":\Windows\System32\", so it must be a drive letter with no
                     // colon. A DLL that is already present is never overwritten.
-                    if (!File.Exists("" + d + @":\Windows\System32\" + nf[nf.Length - 1]))
+                    if (!File.Exists(d + @":\Windows\System32\" + nf[nf.Length - 1]))
                     {
-                        File.Copy(dll, "" + d + @":\Windows\System32\" + nf[nf.Length - 1]);
+                        File.Copy(dll, d + @":\Windows\System32\" + nf[nf.Length - 1]);
                         cls.WriteError("CopyDll","در حال کپی کردن فایل DLL  " +  d + @":\Windows\System32\" + nf[nf.Length - 1]);
                     }
                     else
@@ -493,7 +493,7 @@ namespace HesabdariSetUp.Uc
             {
                 // Integer division truncates toward zero. With i = 65 and a maximum of 130, the
                 // label shows %50.
-                lblDarsad.Text = "%" + (((i*100)/MaxValueProgress)).ToString();
+                lblDarsad.Text = "%" + (i * 100 / MaxValueProgress);
             }
             else
             {

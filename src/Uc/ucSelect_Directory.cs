@@ -79,7 +79,7 @@ namespace HesabdariSetUp.Uc
             // value already shown.
             if (this.fld.ShowDialog() == DialogResult.OK)
             {
-                this.lblPath.Text = this.fld.SelectedPath.ToString();
+                this.lblPath.Text = this.fld.SelectedPath;
             }
             if (!ucClass.CopyDone)
             {
