@@ -18,18 +18,18 @@ namespace HesabdariSetUp
         public bool IsWindowsInstaller4_5Installed()
         {
             string path = Path.Combine(Environment.SystemDirectory, "msi.dll");
-            FileVersionInfo myMai;
+            FileVersionInfo msiVersion;
             try
             {
-                myMai = FileVersionInfo.GetVersionInfo(path);
+                msiVersion = FileVersionInfo.GetVersionInfo(path);
             }
             catch (Exception ex)
             {
                 LastOperationResult = ex.Message;
                 return false;
             }
-            return (myMai.FileMajorPart > 4 ||
-            (myMai.FileMajorPart == 4) && myMai.FileMinorPart >= 5);
+            return (msiVersion.FileMajorPart > 4 ||
+            (msiVersion.FileMajorPart == 4) && msiVersion.FileMinorPart >= 5);
         }
 
         public string GetWindowsDirectory()
@@ -243,8 +243,8 @@ namespace HesabdariSetUp
                 string basePath = GetWindowsDirectory() + @":\Program Files\dotnet\shared\Microsoft.NETCore.App";
                 if (!Directory.Exists(basePath))
                     return false;
-                var sdkList = Directory.GetDirectories(basePath).ToList();
-                if (sdkList != null && sdkList.Any(a=> a.Replace(basePath+"\\", "").StartsWith("6")))
+                var runtimes = Directory.GetDirectories(basePath);
+                if (runtimes.Any(a=> a.Replace(basePath+"\\", "").StartsWith("6")))
                     return true;
                 return false;
             }
@@ -280,35 +280,35 @@ namespace HesabdariSetUp
         {
 
             OperatingSystem OSInfo = Environment.OSVersion;
-            Version IVer = OSInfo.Version;
+            Version version = OSInfo.Version;
             OsSystem st = OsSystem.None;
             string OS = "";
 
             if (OSInfo.Platform == PlatformID.Win32Windows)
             {
-                switch (IVer.Minor)
+                switch (version.Minor)
                 {
                     case 0: OS = "95"; break;
-                    case 10: if (IVer.Revision.ToString() == "2222A") OS = "98SE"; else OS = "98"; break;
+                    case 10: if (version.Revision.ToString() == "2222A") OS = "98SE"; else OS = "98"; break;
                     case 90: OS = "Me"; break;
                 }
             }
             else if (OSInfo.Platform == PlatformID.Win32NT)
             {
-                switch (IVer.Major)
+                switch (version.Major)
                 {
                     case 3: OS = "NT 3.51"; break;
                     case 4: OS = "NT 4.0"; break;
-                    case 5: if (IVer.Minor == 0) OS = "2000"; else
+                    case 5: if (version.Minor == 0) OS = "2000"; else
                         {
                             OS = "XP"; st = OsSystem.WindowsXp;
                         }
                         break;
-                    case 6: if (IVer.Minor == 0)
+                    case 6: if (version.Minor == 0)
                         {
                             OS = "Vista";
                         }
-                        else if (IVer.Minor >= 2)
+                        else if (version.Minor >= 2)
                         {
                             OS = "8"; st = OsSystem.Windows8;
                         }
@@ -336,26 +336,26 @@ namespace HesabdariSetUp
         {
 
             OperatingSystem OSInfo = Environment.OSVersion;
-            Version IVer = OSInfo.Version;
+            Version version = OSInfo.Version;
             string OS = "";
 
             if (OSInfo.Platform == PlatformID.Win32Windows)
             {
-                switch (IVer.Minor)
+                switch (version.Minor)
                 {
                     case 0: OS = "95"; break;
-                    case 10: if (IVer.Revision.ToString() == "2222A") OS = "98SE"; else OS = "98"; break;
+                    case 10: if (version.Revision.ToString() == "2222A") OS = "98SE"; else OS = "98"; break;
                     case 90: OS = "Me"; break;
                 }
             }
             else if (OSInfo.Platform == PlatformID.Win32NT)
             {
-                switch (IVer.Major)
+                switch (version.Major)
                 {
                     case 3: OS = "NT 3.51"; break;
                     case 4: OS = "NT 4.0"; break;
-                    case 5: if (IVer.Minor == 0) OS = "2000"; else OS = "XP"; break;
-                    case 6: if (IVer.Minor == 0) OS = "Vista"; else if (IVer.Minor == 1) OS = "7"; else OS = "8"; break;
+                    case 5: if (version.Minor == 0) OS = "2000"; else OS = "XP"; break;
+                    case 6: if (version.Minor == 0) OS = "Vista"; else if (version.Minor == 1) OS = "7"; else OS = "8"; break;
 
                 }
             }

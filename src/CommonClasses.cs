@@ -21,7 +21,7 @@ namespace HesabdariSetUp
         public static extern int AddFontResource(
         [In()][MarshalAs(UnmanagedType.LPWStr)]string lpFileName);
         #endregion
-        public string LastOPerationResult { get; set; }
+        public string LastOperationResult { get; set; }
 
         #region constructors
         public CommonClasses()

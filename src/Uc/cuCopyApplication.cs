@@ -74,8 +74,8 @@ namespace HesabdariSetUp.Uc
         public void ShowWallPaper()
         {
             CommonClasses cls = new CommonClasses();
-            DelSetlblPicHeader del = new DelSetlblPicHeader(SetlblPicHeader);
-            DelSetlblPicDeatil del1 = new DelSetlblPicDeatil(SetlblPicDetail);
+            DelSetlblPicHeader delHeader = new DelSetlblPicHeader(SetlblPicHeader);
+            DelSetlblPicDeatil delDetail = new DelSetlblPicDeatil(SetlblPicDetail);
             DelSetPic delPic = new DelSetPic(SetPic);
 
 
@@ -101,13 +101,13 @@ namespace HesabdariSetUp.Uc
             {
                 // Each line is tab-separated: file name, header, body. Missing fields leave those
                 // properties null.
-                string[] line1 = line.Split('\t');
+                string[] fields = line.Split('\t');
                 wp = new WallPaper();
 
                 wp.Code = ++j;
-                if (line1.Length >= 1) wp.NameFile = line1[0];
-                if (line1.Length >= 2) wp.Header = line1[1];
-                if (line1.Length >= 3) wp.Body = line1[2];
+                if (fields.Length >= 1) wp.NameFile = fields[0];
+                if (fields.Length >= 2) wp.Header = fields[1];
+                if (fields.Length >= 3) wp.Body = fields[2];
                 lstWallPaper.Add(wp);
             }
 
@@ -117,8 +117,8 @@ namespace HesabdariSetUp.Uc
                  // This runs on the slideshow thread, so control updates go through Invoke to the
                  // thread that created the controls.
                  pictureBox1.Invoke(delPic,new object[] {CommonClasses.PathWallPaper + "\\" + lstWallPaper[i].NameFile });
-                lblPicHeader.Invoke(del, lstWallPaper[i].Header );
-                lblPicDetail.Invoke(del1, lstWallPaper[i].Body );
+                lblPicHeader.Invoke(delHeader, lstWallPaper[i].Header );
+                lblPicDetail.Invoke(delDetail, lstWallPaper[i].Body );
                 // Going back to -1 makes the next pass start at the first slide, so the slideshow
                 // repeats until the thread ends. Because it is a background thread, it does not
                 // keep the process alive.
@@ -178,13 +178,13 @@ namespace HesabdariSetUp.Uc
 
             #region CopyApplication
             bool TestForm = true;
-            int thrd = 30;
+            int timeSleep = 30;
             bool failed = false;
 
             CommonClasses cls = new CommonClasses();
-            DelSetlblProgress del = new DelSetlblProgress(SetlblProgress);
-            DelSetProgress del1 = new DelSetProgress(SetProgress);
-            DelSetBtnNext_Pre del3 = new DelSetBtnNext_Pre(SetBtnNext_Pre);
+            DelSetlblProgress delStatus = new DelSetlblProgress(SetlblProgress);
+            DelSetProgress delProgress = new DelSetProgress(SetProgress);
+            DelSetBtnNext_Pre delBtnNext = new DelSetBtnNext_Pre(SetBtnNext_Pre);
             int i = 0; //این متغیر جهت واحد پیشرفت کننده کپی می باشد
             if (!Directory.Exists(InstallationPath))// Copy Application
             {
@@ -226,9 +226,9 @@ namespace HesabdariSetUp.Uc
                         // The counter moves on even when the copy failed, so progress stays tied
                         // to the count taken in BtnInstall_Click.
                         i++;
-                        progress.Invoke(del1, new object[] {i});
+                        progress.Invoke(delProgress, new object[] {i});
                         string[] nf = file.Split('\\');
-                        lblStatus.Invoke(del, (CommonClasses.IsPersian ? "در حال کپی فایل " : "Copy File ") +
+                        lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "در حال کپی فایل " : "Copy File ") +
                                               (nf.Length > 0 ? nf[nf.Length - 1] : file));
                     }
 
@@ -238,13 +238,13 @@ namespace HesabdariSetUp.Uc
                         // Folders are counted when they are pushed, not when their contents are
                         // copied.
                         i++;
-                        progress.Invoke(del1, new object[] { i });
+                        progress.Invoke(delProgress, new object[] { i });
                         string[] nf = folder.Split('\\');
-                        lblStatus.Invoke(del, (CommonClasses.IsPersian ? "در حال کپی پوشه " : "Copy Folder ") +
+                        lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "در حال کپی پوشه " : "Copy Folder ") +
                                               (nf.Length > 0 ? nf[nf.Length - 1] : folder));
-                        // TestForm is always true here, so each step pauses thrd milliseconds and
+                        // TestForm is always true here, so each step pauses timeSleep milliseconds and
                         // its status text stays readable.
-                        if (TestForm) Thread.Sleep(thrd);
+                        if (TestForm) Thread.Sleep(timeSleep);
                     }
                 }
 
@@ -261,9 +261,9 @@ namespace HesabdariSetUp.Uc
             foreach (string Path in AllFont)
             {
                 i++;
-                progress.Invoke(del1, new object[] { i });
+                progress.Invoke(delProgress, new object[] { i });
                 string[] nf = Path.Split('\\');
-                lblStatus.Invoke(del, (CommonClasses.IsPersian ? "در حال کپی فونت " : "Copy Font") +
+                lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "در حال کپی فونت " : "Copy Font") +
                                       (nf.Length > 0 ? nf[nf.Length - 1] : Path));
                 try
                 {
@@ -276,9 +276,9 @@ namespace HesabdariSetUp.Uc
                 }
 
                 if (TestForm)
-                    Thread.Sleep(thrd);
+                    Thread.Sleep(timeSleep);
             }
-            if (TestForm) Thread.Sleep(thrd);
+            if (TestForm) Thread.Sleep(timeSleep);
             #endregion
            
             #region CopyDll
@@ -287,9 +287,9 @@ namespace HesabdariSetUp.Uc
             foreach (string dll in lstDll)
             {
                 i++;
-                progress.Invoke(del1, new object[] { i });
+                progress.Invoke(delProgress, new object[] { i });
                 string[] nf = dll.Split('\\');
-                lblStatus.Invoke(del, (CommonClasses.IsPersian ? "در حال کپی فایل Dll " : "Copy Dll") +
+                lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "در حال کپی فایل Dll " : "Copy Dll") +
                                       (nf.Length > 0 ? nf[nf.Length - 1] : dll));
                 
                 try
@@ -313,15 +313,15 @@ namespace HesabdariSetUp.Uc
                                               "( با خطا مواج گردید" + e.Message);
                     failed = true;
                 }
-                if (TestForm) Thread.Sleep(thrd);
+                if (TestForm) Thread.Sleep(timeSleep);
             }
-            if (TestForm) Thread.Sleep(thrd);
+            if (TestForm) Thread.Sleep(timeSleep);
             #endregion
             
             # region Create Short cut
             i++;
-            progress.Invoke(del1, new object[] { i });
-            lblStatus.Invoke(del, (CommonClasses.IsPersian ? "در حال ساختن میانبر .... " : "Create ShortCut ...."));
+            progress.Invoke(delProgress, new object[] { i });
+            lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "در حال ساختن میانبر .... " : "Create ShortCut ...."));
             try
             {
                 cls.WriteError("Name ShortCut", "AlvaRen");
@@ -342,7 +342,7 @@ namespace HesabdariSetUp.Uc
                 cls.WriteError("ShortCuts : ", exception.Message);
             }
             if (TestForm)
-                Thread.Sleep(thrd);
+                Thread.Sleep(timeSleep);
             #endregion
 
             #region Attach Db
@@ -352,15 +352,15 @@ namespace HesabdariSetUp.Uc
             // The connect step is counted here, but the bar is not updated until after the attach
             // loop.
             i++;
-            lblStatus.Invoke(del, (CommonClasses.IsPersian ? "در حال اتصال به بانک اطلاعاتی ....." : "Connect to SqlServer ...."));
-            if (TestForm) Thread.Sleep(thrd);
+            lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "در حال اتصال به بانک اطلاعاتی ....." : "Connect to SqlServer ...."));
+            if (TestForm) Thread.Sleep(timeSleep);
             #region Create DataBase
             var lstDbs = new List<string>();
             lstDbs.Add(CommonClasses.DbName);
             lstDbs.Add(CommonClasses.DbReport);
             lstDbs.Add(CommonClasses.DbImage);
             lstDbs.Add(CommonClasses.DbVersion);
-            foreach (string i1 in lstDbs)
+            foreach (string dbName in lstDbs)
             {
                 bool exsist = false;
 
@@ -369,8 +369,8 @@ namespace HesabdariSetUp.Uc
                     cls.WriteError("Run Query ExsistDataBase",
                         CommonClasses.IsPersian
                             ? "در حال چک کردن وجود بانک اطلاعاتی از قبل ...."
-                            : "Check Exsist " + i1 + " Db .....");
-                    exsist = cls.ExsistDataBase(i1);
+                            : "Check Exsist " + dbName + " Db .....");
+                    exsist = cls.ExsistDataBase(dbName);
                 }
                 catch (Exception ex)
                 {
@@ -385,18 +385,18 @@ namespace HesabdariSetUp.Uc
                     cls.WriteError("Run Query ExsistDataBase",
                         "اتصال به بانک اطلاعاتی از قبل برقرار می باشد");
                     
-                        lblStatus.Invoke(del, (CommonClasses.IsPersian
+                        lblStatus.Invoke(delStatus, (CommonClasses.IsPersian
                             ? "اتصال به بانک اطلاعاتی از قبل برقرار می باشد"
-                            : "Connect To " + i1 + " is Ok"));
+                            : "Connect To " + dbName + " is Ok"));
                 }
                 else
                 {
                     // Without the .mdf file there is nothing to attach, so this database is
                     // skipped and the install fails. The loop then goes on to the rest.
-                    if (!File.Exists(CommonClasses.InstallationPath + @"\AlvaRen\DataSql\" + i1 + ".mdf"))
+                    if (!File.Exists(CommonClasses.InstallationPath + @"\AlvaRen\DataSql\" + dbName + ".mdf"))
                     {
                         cls.WriteError("Attach DB",
-                            "Db File " + i1 + " Not Exists ");
+                            "Db File " + dbName + " Not Exists ");
                         failed = true;
                         continue;
                     }
@@ -405,10 +405,10 @@ namespace HesabdariSetUp.Uc
                     // Doubling ']' keeps the name inside the bracketed identifier. Doubling single
                     // quotes keeps each path inside its N'' literal.
                     string q = @"
-                            CREATE DATABASE [" + i1.Replace("]", "]]") +
+                            CREATE DATABASE [" + dbName.Replace("]", "]]") +
                                @"] ON
-                            ( FILENAME = N'" + (cls.GetPathDataSql() + i1 + ".mdf").Replace("'", "''") + @"' ),
-                            ( FILENAME = N'" + (cls.GetPathDataSql() + i1 + ".ldf").Replace("'", "''") + @"' )
+                            ( FILENAME = N'" + (cls.GetPathDataSql() + dbName + ".mdf").Replace("'", "''") + @"' ),
+                            ( FILENAME = N'" + (cls.GetPathDataSql() + dbName + ".ldf").Replace("'", "''") + @"' )
                             FOR ATTACH
                             ";
                     try
@@ -417,17 +417,17 @@ namespace HesabdariSetUp.Uc
 
                         if (!cn.Execuite(q))
                         {
-                            cls.WriteError("Attach DB " + i1 + " => ", cn.LastOperationResult);
+                            cls.WriteError("Attach DB " + dbName + " => ", cn.LastOperationResult);
                             failed = true;
                         }
                         else
                         {
-                            cls.WriteError("Attach Db " + i1 + " => ", "Ok Attach Db");
+                            cls.WriteError("Attach Db " + dbName + " => ", "Ok Attach Db");
                         }
                     }
                     catch (Exception ex)
                     {
-                        cls.WriteError("Attach DB " + i1 + " => ", cn.LastOperationResult + "\\t" + ex.Message);
+                        cls.WriteError("Attach DB " + dbName + " => ", cn.LastOperationResult + "\\t" + ex.Message);
                         failed = true;
                     }
 
@@ -439,22 +439,22 @@ namespace HesabdariSetUp.Uc
             // install is reported as failed and not marked done, so Next stays hidden.
             if (failed)
             {
-                progress.Invoke(del1, i);
-                lblStatus.Invoke(del, (CommonClasses.IsPersian ? "نصب با خطا مواجه گردید، شرح خطا در " : "Install failed, see ") + CommonClasses.PathErrors);
-                btnNext.Invoke(del3);
+                progress.Invoke(delProgress, i);
+                lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "نصب با خطا مواجه گردید، شرح خطا در " : "Install failed, see ") + CommonClasses.PathErrors);
+                btnNext.Invoke(delBtnNext);
                 return;
             }
-            lblStatus.Invoke(del, (CommonClasses.IsPersian ? "اتصال به بانک اطلاعاتی با موفقیت انجام گردید" : "Connect To Sql Is Ok"));
+            lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "اتصال به بانک اطلاعاتی با موفقیت انجام گردید" : "Connect To Sql Is Ok"));
             cls.WriteError("Copy Done", "Connect To Sql Is Ok");
             if (TestForm)
-                Thread.Sleep(thrd);
-            progress.Invoke(del1, i);
-            lblStatus.Invoke(del, (CommonClasses.IsPersian ? "کپی فایل ها با موفقیت انجام شد" : "Copy Done ."));
+                Thread.Sleep(timeSleep);
+            progress.Invoke(delProgress, i);
+            lblStatus.Invoke(delStatus, (CommonClasses.IsPersian ? "کپی فایل ها با موفقیت انجام شد" : "Copy Done ."));
             cls.WriteError("Copy Done", "Copy Is Ok");
             // This must be set before SetBtnNext_Pre runs, because that method chooses which
             // header column to show from this flag.
             ucClass.CopyDone = true;
-            btnNext.Invoke(del3);
+            btnNext.Invoke(delBtnNext);
 
 
             #endregion
