@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Odbc;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
-using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Linq;
 

@@ -1,10 +1,7 @@
 using System;
 using System.Globalization;
-using System.Data.Odbc;
-using System.Data.SqlClient;
 using System.Threading;
 using System.Windows.Forms;
-using HesabdariSetUp.Uc;
 
 namespace HesabdariSetUp
 {

@@ -1,6 +1,3 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace HesabdariSetUp
 {
     public class frmBaseView : System.Windows.Forms.Form

@@ -2,13 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-using HesabdariSetUp.sControls;
-using System.ServiceProcess;
 using System.Drawing;
-using IWshRuntimeLibrary;
-using System.Security;
 
 
 namespace HesabdariSetUp.Uc
