@@ -149,7 +149,7 @@ namespace HesabdariSetUp
             string ShortcutFile = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\" + NameShortCut + ".lnk";
             IWshRuntimeLibrary.WshShell WshShell = new IWshRuntimeLibrary.WshShellClass();
             IWshRuntimeLibrary.IWshShortcut MyShortcut;
-            MyShortcut = (IWshRuntimeLibrary.IWshShortcut)((IWshRuntimeLibrary.IWshShell3)WshShell).CreateShortcut(ShortcutFile);
+            MyShortcut = (IWshRuntimeLibrary.IWshShortcut)WshShell.CreateShortcut(ShortcutFile);
 
             MyShortcut.TargetPath = PathExe;
             MyShortcut.Save();

@@ -65,12 +65,10 @@ namespace HesabdariSetUp
         public bool GetStatusSqlServices()
         {
             string name = CommonClasses.NameInstance;
-            string status;
             ServiceController services = new ServiceController(name);
             try
             {
-                status = services.Status.ToString();
-                if (status == "Running")
+                if (services.Status == ServiceControllerStatus.Running)
                 {
                     return true;
                 }

@@ -36,7 +36,7 @@ namespace HesabdariSetUp
                 var uc = ucClass.GetNextUc();
                 var sh = ucClass.GetShowPanel();
 
-                if (sh == true)
+                if (sh)
                 { 
 
                     this.Invoke(tmp, uc);
